@@ -1,0 +1,20 @@
+using System.Runtime.InteropServices;
+
+namespace VakitlerPDA
+{
+    internal static class NativeTimeMethods
+    {
+        [DllImport("coredll", EntryPoint = "SetLocalTime")]
+        internal static extern bool SetLocalTime(ref SystemTime lpSystemTime);
+
+        [DllImport("coredll", EntryPoint = "CeRunAppAtTime")]
+        internal static extern bool CeRunAppAtTime(string pwszAppName, ref SystemTime lpTime);
+
+        /// <summary>
+        /// A byte array can be passed as null, which a ref struct cannot. This is used for
+        /// cancelling.
+        /// </summary>
+        [DllImport("coredll", EntryPoint = "CeRunAppAtTime")]
+        internal static extern bool CeRunAppAtTime(string pwszAppName, byte[] lpTime);
+    }
+}
