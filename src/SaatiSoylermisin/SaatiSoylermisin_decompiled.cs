@@ -56,9 +56,10 @@ namespace SaatiSoylermisin
             DataSet ds = new DataSet();
             // A missing or malformed file throws here, and Load does not catch it.
             ds.ReadXml(Path);
-            // ReadXml infers tables from element nesting, so the file must yield at least two
-            // tables. The style below applies only if this table is named "Randevu".
-            dataGrid1.DataSource = ds.Tables[1];
+            // For one appointment ReadXml infers a single table, Randevu; for several, one table
+            // for each repeated field, the first being Konu. The style below applies only if this
+            // table is named "Randevu".
+            dataGrid1.DataSource = ds.Tables[0];
             DataGridTableStyle tableStyle = new DataGridTableStyle();
             tableStyle.MappingName = "Randevu";
             DataGridColumnStyle col1 = new DataGridTextBoxColumn();

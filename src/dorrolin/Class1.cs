@@ -49,7 +49,7 @@ namespace dorrolin
         public static string GetFilePath()
         {
             //dizin yolunu alır..
-            string Loc = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string Loc = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             
             return Loc;
         }
