@@ -18,6 +18,8 @@ namespace SaatiSoylermisin
         private Button btnKaydet;
         private Button btnRandevular;
         private Button btnIptal;
+        // Kaydet schedules and İptal cancels the start of this same program.
+        private static readonly string ProgramPath = Assembly.GetExecutingAssembly().Location;
         private void InitializeComponent()
         {
             lblKonu = new Label();
@@ -101,8 +103,7 @@ namespace SaatiSoylermisin
             XML.Save(txtKonu.Text, dtpTarih.Value.ToShortDateString(), dtpSaat.Value.ToShortTimeString());
             try
             {
-                // The device starts this program at the appointment.
-                PDA.RunApplication(Assembly.GetExecutingAssembly().Location, dtpTarih.Value.Date + dtpSaat.Value.TimeOfDay);
+                PDA.RunApplication(ProgramPath, dtpTarih.Value.Date + dtpSaat.Value.TimeOfDay);
             }
             catch (TimeException ex)
             {
@@ -115,7 +116,7 @@ namespace SaatiSoylermisin
         }
         private void btnIptal_Click(object sender, EventArgs e)
         {
-            PDA.CancelRunApplication(Assembly.GetExecutingAssembly().Location);
+            PDA.CancelRunApplication(ProgramPath);
         }
     }
 }
