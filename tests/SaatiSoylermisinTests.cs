@@ -72,6 +72,12 @@ public class SaatiSoylermisinTests
     [Fact]
     public void RandevularListsTheSavedAppointment()
     {
+        using (Randevular form = new Randevular())
+        {
+            form.Show();
+            Assert.False(form.IsDisposed);
+            Assert.Null(((DataGrid)form.Controls["dataGrid1"]).DataSource);
+        }
         XML.Save("Dişçi", "05.01.2027", "10:30");
         using (Randevular form = new Randevular())
         {

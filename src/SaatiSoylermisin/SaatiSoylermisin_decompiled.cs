@@ -54,7 +54,12 @@ namespace SaatiSoylermisin
             string FileName = "Randevular.xml";
             string Path = FileDir + FileName;
             DataSet ds = new DataSet();
-            // A missing or malformed file throws here, and Load does not catch it.
+            // Before the first save there is no file, and the list stays empty. A malformed file
+            // throws here, and Load does not catch it.
+            if (!System.IO.File.Exists(Path))
+            {
+                return;
+            }
             ds.ReadXml(Path);
             // For one appointment ReadXml infers a single table, Randevu; for several, one table
             // for each repeated field, the first being Konu. The style below applies only if this
