@@ -61,7 +61,7 @@ namespace VakitlerPDA
         {
             // Milliseconds and day of week are dropped. An all-default struct (year 0, month 0)
             // throws ArgumentOutOfRangeException here, and so do DayOfYear, Ticks and TimeOfDay.
-            return new DateTime((int)m_year, (int)m_month, (int)m_day, (int)m_hour, (int)m_minute, (int)m_second);
+            return new DateTime(m_year, m_month, m_day, m_hour, m_minute, m_second);
         }
     }
     public static class TimeUtilities
@@ -69,14 +69,12 @@ namespace VakitlerPDA
         public static bool SetLocalDeviceTime(DateTime value)
         {
             SystemTime s = new SystemTime(value);
-            bool flag;
-            flag = NativeTimeMethods.SetLocalTime(ref s);
+            bool flag = NativeTimeMethods.SetLocalTime(ref s);
             if (!flag)
             {
                 // The error code is read right after the failed call, before another call can
                 // replace it.
-                int i = Marshal.GetLastWin32Error();
-                throw new TimeException("Hata Oluştu: " + i.ToString());
+                throw new TimeException("Hata Oluştu: " + Marshal.GetLastWin32Error());
             }
             // This is always true, since a false result has already thrown.
             return flag;
@@ -84,12 +82,10 @@ namespace VakitlerPDA
         public static bool RunApplication(string application, DateTime value)
         {
             SystemTime s = new SystemTime(value);
-            bool flag;
-            flag = NativeTimeMethods.CeRunAppAtTime(application, ref s);
+            bool flag = NativeTimeMethods.CeRunAppAtTime(application, ref s);
             if (!flag)
             {
-                int i = Marshal.GetLastWin32Error();
-                throw new TimeException("Hata Oluştu: " + i.ToString());
+                throw new TimeException("Hata Oluştu: " + Marshal.GetLastWin32Error());
             }
             return flag;
         }
@@ -99,7 +95,7 @@ namespace VakitlerPDA
         /// </summary>
         public static bool CancelRunApplication(string application)
         {
-            return NativeTimeMethods.CeRunAppAtTime(application, (byte[])null);
+            return NativeTimeMethods.CeRunAppAtTime(application, null);
         }
     }
     public class TimeException : Exception

@@ -19,7 +19,7 @@ namespace SaatiSoylermisin.Properties
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    object temp = resourceMan = new ResourceManager("SaatiSoylermisin.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = new ResourceManager("SaatiSoylermisin.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
