@@ -23,7 +23,7 @@ namespace SaatiSoylermisin
         {
             dataGrid1 = new DataGrid();
             SuspendLayout();
-            dataGrid1.BackgroundColor = Color.FromArgb(0x80, 0x80, 0x80);
+            dataGrid1.BackgroundColor = Color.Gray;
             dataGrid1.Dock = DockStyle.Fill;
             dataGrid1.Location = new Point(0, 0);
             dataGrid1.Name = "dataGrid1";
